@@ -214,4 +214,586 @@ namespace RALNOTOR.VellaliaCardService
         OK,
         Warning,
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ws.gematik.de/conn/ConnectorContext/v2.0")]
+    public class ContextType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        
+        private string mandantIdField;
+        
+        private string clientSystemIdField;
+        
+        private string workplaceIdField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=0)]
+        public string MandantId
+        {
+            get
+            {
+                return this.mandantIdField;
+            }
+            set
+            {
+                this.mandantIdField = value;
+                this.RaisePropertyChanged("MandantId");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=1)]
+        public string ClientSystemId
+        {
+            get
+            {
+                return this.clientSystemIdField;
+            }
+            set
+            {
+                this.clientSystemIdField = value;
+                this.RaisePropertyChanged("ClientSystemId");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=2)]
+        public string WorkplaceId
+        {
+            get
+            {
+                return this.workplaceIdField;
+            }
+            set
+            {
+                this.workplaceIdField = value;
+                this.RaisePropertyChanged("WorkplaceId");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0")]
+    public class Status : object
+    {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/tel/error/v2.0")]
+    public class Error : object
+    {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/CardService/v8.1")]
+    public class VerifyPin : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        
+        private RALNOTOR.VellaliaCardService.ContextType contextField;
+        
+        private string cardHandleField;
+        
+        private string pinTypField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorContext/v2.0", Order=0)]
+        public RALNOTOR.VellaliaCardService.ContextType Context
+        {
+            get
+            {
+                return this.contextField;
+            }
+            set
+            {
+                this.contextField = value;
+                this.RaisePropertyChanged("Context");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=1)]
+        public string CardHandle
+        {
+            get
+            {
+                return this.cardHandleField;
+            }
+            set
+            {
+                this.cardHandleField = value;
+                this.RaisePropertyChanged("CardHandle");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/CardServiceCommon/v2.0", Order=2)]
+        public string PinTyp
+        {
+            get
+            {
+                return this.pinTypField;
+            }
+            set
+            {
+                this.pinTypField = value;
+                this.RaisePropertyChanged("PinTyp");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/CardService/v8.1")]
+    public class ChangePin : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        
+        private RALNOTOR.VellaliaCardService.ContextType contextField;
+        
+        private string cardHandleField;
+        
+        private string pinTypField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorContext/v2.0", Order=0)]
+        public RALNOTOR.VellaliaCardService.ContextType Context
+        {
+            get
+            {
+                return this.contextField;
+            }
+            set
+            {
+                this.contextField = value;
+                this.RaisePropertyChanged("Context");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=1)]
+        public string CardHandle
+        {
+            get
+            {
+                return this.cardHandleField;
+            }
+            set
+            {
+                this.cardHandleField = value;
+                this.RaisePropertyChanged("CardHandle");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/CardServiceCommon/v2.0", Order=2)]
+        public string PinTyp
+        {
+            get
+            {
+                return this.pinTypField;
+            }
+            set
+            {
+                this.pinTypField = value;
+                this.RaisePropertyChanged("PinTyp");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/CardService/v8.1")]
+    public class UnblockPin : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        
+        private RALNOTOR.VellaliaCardService.ContextType contextField;
+        
+        private string cardHandleField;
+        
+        private string pinTypField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorContext/v2.0", Order=0)]
+        public RALNOTOR.VellaliaCardService.ContextType Context
+        {
+            get
+            {
+                return this.contextField;
+            }
+            set
+            {
+                this.contextField = value;
+                this.RaisePropertyChanged("Context");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=1)]
+        public string CardHandle
+        {
+            get
+            {
+                return this.cardHandleField;
+            }
+            set
+            {
+                this.cardHandleField = value;
+                this.RaisePropertyChanged("CardHandle");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/CardServiceCommon/v2.0", Order=2)]
+        public string PinTyp
+        {
+            get
+            {
+                return this.pinTypField;
+            }
+            set
+            {
+                this.pinTypField = value;
+                this.RaisePropertyChanged("PinTyp");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/CardService/v8.1")]
+    public class GetPinStatus : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        
+        private RALNOTOR.VellaliaCardService.ContextType contextField;
+        
+        private string cardHandleField;
+        
+        private string pinTypField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorContext/v2.0", Order=0)]
+        public RALNOTOR.VellaliaCardService.ContextType Context
+        {
+            get
+            {
+                return this.contextField;
+            }
+            set
+            {
+                this.contextField = value;
+                this.RaisePropertyChanged("Context");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=1)]
+        public string CardHandle
+        {
+            get
+            {
+                return this.cardHandleField;
+            }
+            set
+            {
+                this.cardHandleField = value;
+                this.RaisePropertyChanged("CardHandle");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/CardServiceCommon/v2.0", Order=2)]
+        public string PinTyp
+        {
+            get
+            {
+                return this.pinTypField;
+            }
+            set
+            {
+                this.pinTypField = value;
+                this.RaisePropertyChanged("PinTyp");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://ws.gematik.de/conn/CardService/v8.1")]
+    public class GetPinStatusResponse : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        
+        private RALNOTOR.VellaliaCardService.Status statusField;
+        
+        private RALNOTOR.VellaliaCardService.PinStatusEnum pinStatusField;
+        
+        private string leftTriesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=0)]
+        public RALNOTOR.VellaliaCardService.Status Status
+        {
+            get
+            {
+                return this.statusField;
+            }
+            set
+            {
+                this.statusField = value;
+                this.RaisePropertyChanged("Status");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public RALNOTOR.VellaliaCardService.PinStatusEnum PinStatus
+        {
+            get
+            {
+                return this.pinStatusField;
+            }
+            set
+            {
+                this.pinStatusField = value;
+                this.RaisePropertyChanged("PinStatus");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="nonNegativeInteger", Order=2)]
+        public string LeftTries
+        {
+            get
+            {
+                return this.leftTriesField;
+            }
+            set
+            {
+                this.leftTriesField = value;
+                this.RaisePropertyChanged("LeftTries");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3056.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ws.gematik.de/conn/CardServiceCommon/v2.0")]
+    public class PinResponseType : object, System.ComponentModel.INotifyPropertyChanged
+    {
+        
+        private RALNOTOR.VellaliaCardService.Status statusField;
+        
+        private RALNOTOR.VellaliaCardService.PinResultEnum pinResultField;
+        
+        private string leftTriesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://ws.gematik.de/conn/ConnectorCommon/v5.0", Order=0)]
+        public RALNOTOR.VellaliaCardService.Status Status
+        {
+            get
+            {
+                return this.statusField;
+            }
+            set
+            {
+                this.statusField = value;
+                this.RaisePropertyChanged("Status");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public RALNOTOR.VellaliaCardService.PinResultEnum PinResult
+        {
+            get
+            {
+                return this.pinResultField;
+            }
+            set
+            {
+                this.pinResultField = value;
+                this.RaisePropertyChanged("PinResult");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="nonNegativeInteger", Order=2)]
+        public string LeftTries
+        {
+            get
+            {
+                return this.leftTriesField;
+            }
+            set
+            {
+                this.leftTriesField = value;
+                this.RaisePropertyChanged("LeftTries");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class VerifyPinRequest
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://ws.gematik.de/conn/CardService/v8.1", Order=0)]
+        public RALNOTOR.VellaliaCardService.VerifyPin VerifyPin;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class VerifyPinResponse
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="VerifyPinResponse", Namespace="http://ws.gematik.de/conn/CardService/v8.1", Order=0)]
+        public RALNOTOR.VellaliaCardService.PinResponseType VerifyPinResponse1;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class ChangePinRequest
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://ws.gematik.de/conn/CardService/v8.1", Order=0)]
+        public RALNOTOR.VellaliaCardService.ChangePin ChangePin;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class ChangePinResponse
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="ChangePinResponse", Namespace="http://ws.gematik.de/conn/CardService/v8.1", Order=0)]
+        public RALNOTOR.VellaliaCardService.PinResponseType ChangePinResponse1;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class UnblockPinRequest
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://ws.gematik.de/conn/CardService/v8.1", Order=0)]
+        public RALNOTOR.VellaliaCardService.UnblockPin UnblockPin;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class UnblockPinResponse
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="UnblockPinResponse", Namespace="http://ws.gematik.de/conn/CardService/v8.1", Order=0)]
+        public RALNOTOR.VellaliaCardService.PinResponseType UnblockPinResponse1;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class GetPinStatusRequest
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://ws.gematik.de/conn/CardService/v8.1", Order=0)]
+        public RALNOTOR.VellaliaCardService.GetPinStatus GetPinStatus;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class GetPinStatusResponse1
+    {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://ws.gematik.de/conn/CardService/v8.1", Order=0)]
+        public RALNOTOR.VellaliaCardService.GetPinStatusResponse GetPinStatusResponse;
+    }
 }
