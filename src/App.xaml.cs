@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace RALNOTOR
+{
+    public partial class App : Application
+    {
+    }
+}
