@@ -1,4 +1,3 @@
-using RALNOTOR.Events;
 using RALNOTOR.VellaliaCardService;
 using RALNOTOR.VellaliaEventService;
 using RALNOTOR.VellaliaKVKService;
