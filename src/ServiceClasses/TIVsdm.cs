@@ -264,7 +264,7 @@ namespace RALNOTOR.ServiceClasses
                 foreach (string Workplace in cardTerminal.WorkplaceIds)
                 {
                     if (MainTI.Init) MainTI.TIAppDebug.AddDebug(DebugType.Cards, "\tWorkplace:" + Workplace);
-                    if (localhostname.Equals(Workplace)) TIKonnektorKonfig.CtIDs.Add(cardTerminal.Name);
+                    if (localhostname.Equals(Workplace)) TIKonnektorKonfig.CtIDs.Add(cardTerminal.CtId);
                 }
             }
             MainTI.Init = false;
