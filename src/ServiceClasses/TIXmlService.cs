@@ -84,7 +84,7 @@ namespace RALNOTOR.ServiceClasses
                     if ((xNode.LocalName == SearchFor))
                     {
                         if (xSubSearch == "") xResult.Add(xNode);
-                        else xResult = GetNodes(xSubSearch, xNode);
+                        else xResult.AddRange(GetNodes(xSubSearch, xNode));
                     }
                     xNode = xNode.NextSibling;
                 } while (xNode != null);

@@ -67,6 +67,10 @@ namespace RALNOTOR.Tests
             Assert.Equal("https://127.0.0.1/ws/EventService", TIXmlService.GetSingleNodeAttribute("EndpointTLS", "Location", Version));
             XmlNode CardVersion = TIXmlService.GetNodes("Versions/Version", Services[1]).Single();
             Assert.Equal("", TIXmlService.GetSingleNodeAttribute("Endpoint", "Location", CardVersion));
+
+            var TwoVersions = new XmlDocument();
+            TwoVersions.LoadXml(@"<Service><Versions><Version Version=""7.0.0""/></Versions><Versions><Version Version=""7.2.0""/></Versions></Service>");
+            Assert.Equal(new[] { "7.0.0", "7.2.0" }, TIXmlService.GetNodes("Versions/Version", TwoVersions.DocumentElement).Select(v => TIXmlService.GetSingleNodeAttribute("", "Version", v)));
         }
 
         private static TIKonnektorServiceVersion GetMaxVersion(string ServiceName, params string[] Versions)
