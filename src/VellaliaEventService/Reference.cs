@@ -1284,7 +1284,8 @@ namespace RALNOTOR.VellaliaEventService {
 
         public void Dispose()
         {
-
+            if (this.State == System.ServiceModel.CommunicationState.Faulted) this.Abort();
+            else this.Close();
         }
 
         public EventServicePortTypeClient(string endpointConfigurationName, string remoteAddress) : 

@@ -138,6 +138,11 @@ namespace RALNOTOR.Tests
 
             XmlElement Unsubscribe = Write(typeof(Evt.UnsubscribeRequest), new Evt.Unsubscribe { Context = Subscribe.Context, SubscriptionID = "S-42" });
             Assert.Equal("S-42", Child(Unsubscribe, "SubscriptionID", "http://ws.gematik.de/conn/EventService/v7.2"));
+
+            var Client = new Evt.EventServicePortTypeClient(new BasicHttpBinding(), new EndpointAddress("http://localhost/ws/EventService"));
+            Client.Open();
+            using (Client) { }
+            Assert.Equal(CommunicationState.Closed, Client.State);
         }
 
         [Fact]
