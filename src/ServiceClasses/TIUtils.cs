@@ -148,7 +148,7 @@ namespace RALNOTOR.ServiceClasses
                 es.ClientCredentials.UserName.Password = TIKonnektorKonfig.UserPassword;
             }
             // Server SSL-Zertifikat-Prüfung deaktivieren, da man regulär nicht mehr das Zertifikat des Konnektors erhält (außer beim Anlegen von Zertifikaten im Konnektor)
-            ServicePointManager.ServerCertificateValidationCallback += (o, c, ch, er) => true;
+            ServicePointManager.ServerCertificateValidationCallback = (o, c, ch, er) => true;
             return es;
         }
         /// <summary>
@@ -191,7 +191,7 @@ namespace RALNOTOR.ServiceClasses
                 es.ClientCredentials.UserName.Password = TIKonnektorKonfig.UserPassword;
             }
             // Server SSL-Zertifikat-Prüfung deaktivieren, da man regulär nicht mehr das Zertifikat des Konnektors erhält (außer beim Anlegen von Zertifikaten im Konnektor)
-            ServicePointManager.ServerCertificateValidationCallback += (o, c, ch, er) => true;
+            ServicePointManager.ServerCertificateValidationCallback = (o, c, ch, er) => true;
             return es;
         }
         /// <summary>
@@ -235,7 +235,7 @@ namespace RALNOTOR.ServiceClasses
                 es.ClientCredentials.UserName.Password = TIKonnektorKonfig.UserPassword;
             }
             // Server SSL-Zertifikat-Prüfung deaktivieren, da man regulär nicht mehr das Zertifikat des Konnektors erhält (außer beim Anlegen von Zertifikaten im Konnektor)
-            ServicePointManager.ServerCertificateValidationCallback += (o, c, ch, er) => true;
+            ServicePointManager.ServerCertificateValidationCallback = (o, c, ch, er) => true;
             return es;
         }
         /// <summary>
@@ -279,7 +279,7 @@ namespace RALNOTOR.ServiceClasses
                 es.ClientCredentials.UserName.Password = TIKonnektorKonfig.UserPassword;
             }
             // Server SSL-Zertifikat-Prüfung deaktivieren, da man regulär nicht mehr das Zertifikat des Konnektors erhält (außer beim Anlegen von Zertifikaten im Konnektor)
-            ServicePointManager.ServerCertificateValidationCallback += (o, c, ch, er) => true;
+            ServicePointManager.ServerCertificateValidationCallback = (o, c, ch, er) => true;
             return es;
         }
 
