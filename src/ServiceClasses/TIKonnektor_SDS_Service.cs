@@ -164,6 +164,7 @@ namespace RALNOTOR.ServiceClasses {
 		/// Load cetificate from filesystem
 		/// </summary>
 		public void SetCertificate(string pCertPath, string pCertPassword) {
+			_Certificate = null;
 			if (string.IsNullOrWhiteSpace(pCertPath))
 				return;
 			if (string.IsNullOrWhiteSpace(pCertPassword))
@@ -175,6 +176,7 @@ namespace RALNOTOR.ServiceClasses {
 					_Certificate.Import(pCertPath, pCertPassword, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet);
 				} catch {
 					_Certificate = null;
+					throw;
 				}
 			}
 			catch (Exception e) {
@@ -206,7 +208,7 @@ namespace RALNOTOR.ServiceClasses {
 			_AppDebug.AddDebug(DebugType.CommonApp, "Init SDS.");
 			string sds = "";
 			try {
-				ServicePointManager.ServerCertificateValidationCallback += (sender, cert, chain, sslPolicyErrors) => true;
+				ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, sslPolicyErrors) => true;
 
 				// Fetch SDS from the configured URL
 				// ----------------------------------
@@ -236,6 +238,7 @@ namespace RALNOTOR.ServiceClasses {
 				var dataStream = webResponse.GetResponseStream();
 				var reader = new System.IO.StreamReader(dataStream);
 				sds = reader.ReadToEnd();
+				webResponse.Close();
 			}
 			catch (Exception e) {
 				Exception inner = e.GetBaseException();
