@@ -25,8 +25,16 @@ namespace RALNOTOR.ServiceClasses
             _TIMain = MainObject;
             _TIKonnektorKonfig = TIKonnektorKonfig;
             InitRest();
-            GetCardTerminalIds();
-            SendSubscripe();
+            try
+            {
+                GetCardTerminalIds();
+                SendSubscripe();
+            }
+            catch
+            {
+                Stop();
+                throw;
+            }
         }
 
         private void GetCardTerminalIds()
@@ -121,6 +129,7 @@ namespace RALNOTOR.ServiceClasses
                     using (TcpClient client = listener.AcceptTcpClient())
                     {
                         NetworkStream stream = client.GetStream();
+                        List<byte> received = new List<byte>();
 
                         int i;
                         try
@@ -128,10 +137,17 @@ namespace RALNOTOR.ServiceClasses
                             AppDebug.AddDebug(DebugType.Subscription, "Connection opened by " + client.Client.RemoteEndPoint.ToString());
                             while ((i = stream.Read(bytes, 0, bytes.Length)) != 0)
                             {
-                                // Translate data bytes to a ASCII string.
-                                data = System.Text.Encoding.ASCII.GetString(bytes, 0, i);
-                                AppDebug.AddDebug(DebugType.Subscription, FormatMessage(data));
-                                ProcessCETP(data);
+                                received.AddRange(new ArraySegment<byte>(bytes, 0, i));
+                                // Each whole CETP message: "CETP", the length of the XML (4 bytes, big-endian), the XML in UTF-8
+                                while (received.Count >= 8)
+                                {
+                                    int length = (received[4] << 24) | (received[5] << 16) | (received[6] << 8) | received[7];
+                                    if (received.Count < 8 + length) break;
+                                    data = System.Text.Encoding.ASCII.GetString(received.GetRange(0, 8).ToArray()) + System.Text.Encoding.UTF8.GetString(received.GetRange(8, length).ToArray());
+                                    received.RemoveRange(0, 8 + length);
+                                    AppDebug.AddDebug(DebugType.Subscription, FormatMessage(data));
+                                    ProcessCETP(data);
+                                }
                                 Thread.Sleep(2500);
                             }
                         }
