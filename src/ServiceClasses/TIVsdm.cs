@@ -41,6 +41,10 @@ namespace RALNOTOR.ServiceClasses
             {
                 return "ERROR^EventService.GetCards: " + excp.Message;
             }
+            finally
+            {
+                es.Dispose();
+            }
             // message für den vellalia
             string MSGStatus = GetCardResponse.Status.ToString();
             // Ermitteln des Hanldes der EGK und der SMB-C
@@ -117,6 +121,10 @@ namespace RALNOTOR.ServiceClasses
                             wiederholen = false;
                         }
                     }
+                    finally
+                    {
+                        vsds.Abort();
+                    }
                 } while (wiederholen && xRes == "");
             }
             // wenn EGK OHNE SMBC
@@ -141,11 +149,15 @@ namespace RALNOTOR.ServiceClasses
                     readKVKParam.KVKHandle = kvkHandle;
                     readKVKParam.Context = TIUtils.GetKVKServiceContext(TIKonnektorKonfig);
                     ReadKVKResponse readKVKResponse = kvks.ReadKVK(readKVKParam);
-                    xRes = "KVK^" + ASCIIEncoding.UTF7.GetString(readKVKResponse.KVK);
+                    xRes = "KVK^" + Encoding.GetEncoding("ISO-8859-1").GetString(readKVKResponse.KVK);
                 }
                 catch (Exception excp)
                 {
                     return "ERROR^ReadKVK:" + excp.Message;
+                }
+                finally
+                {
+                    kvks.Abort();
                 }
             }
             return xRes;
@@ -185,6 +197,10 @@ namespace RALNOTOR.ServiceClasses
             {
                 MainTI.SendCommandToVellalia("ERROR^Lesen der Gerätekarten nicht möglich: " + excp.Message);
                 return;
+            }
+            finally
+            {
+                es.Dispose();
             }
             // Ermitteln des Handles der SMB-C
             string hpcClientHandle = "";
@@ -249,6 +265,10 @@ namespace RALNOTOR.ServiceClasses
             {
                 MainTI.TIAppDebug.AddDebug(DebugType.Exception, "ERROR^GetCardTerminals^" + excp.Message);
                 return;
+            }
+            finally
+            {
+                es.Dispose();
             }
             // Name des lokalen Arbeitsplatzes
             string localhostname = System.Net.Dns.GetHostName();
