@@ -55,7 +55,8 @@ namespace RALNOTOR.ServiceClasses
         {
             MemoryStream ms = new MemoryStream(pBytes);
             System.IO.Compression.GZipStream s = new System.IO.Compression.GZipStream(ms, System.IO.Compression.CompressionMode.Decompress);
-            StreamReader reader = new StreamReader(s, ASCIIEncoding.UTF7);
+            // Die Versichertendaten sind in ISO-8859-15 codiert
+            StreamReader reader = new StreamReader(s, Encoding.GetEncoding("ISO-8859-15"));
             return reader.ReadToEnd();
         }
 
@@ -324,11 +325,11 @@ namespace RALNOTOR.ServiceClasses
         {
             string xNewText = OrigError;
             if (OrigError.Contains("kein Prüfungsnachweis auf der eGK vorhanden"))
-                xNewText = xNewText + ". Eine Online-Prüfung der eGK ist notwendig.";
+                xNewText = xNewText + (xNewText.EndsWith(".") ? " " : ". ") + "Eine Online-Prüfung der eGK ist notwendig.";
             if (OrigError.Contains("nicht konsistent"))
-                xNewText = xNewText + ". Möglicherweise wurde die Online-Aktualisierung abgebrochen. Bitte wiederholen Sie die Online-Aktualisierung.";
+                xNewText = xNewText + (xNewText.EndsWith(".") ? " " : ". ") + "Möglicherweise wurde die Online-Aktualisierung abgebrochen. Bitte wiederholen Sie die Online-Aktualisierung.";
             if (OrigError.Contains("nicht lesbar"))
-                xNewText = xNewText + ". Der/die Patient/in muss sich bitte mit der Krankenkasse in Verbindung setzen.";
+                xNewText = xNewText + (xNewText.EndsWith(".") ? " " : ". ") + "Der/die Patient/in muss sich bitte mit der Krankenkasse in Verbindung setzen.";
             if (!xNewText.EndsWith("."))
                 xNewText = xNewText + ".";
             return xNewText;
@@ -362,7 +363,7 @@ namespace RALNOTOR.ServiceClasses
             HttpWebRequest _webRequest = CreateWebRequest(_url);
             InsertSoapEnvelopeIntoWebRequest(_soapEnvelopeXml, _webRequest);
             IAsyncResult _asyncResult = _webRequest.BeginGetResponse(null, null);
-            _asyncResult.AsyncWaitHandle.WaitOne();
+            if (!_asyncResult.AsyncWaitHandle.WaitOne(_webRequest.Timeout)) _webRequest.Abort();
             string _soapResult;
             using (WebResponse webResponse = _webRequest.EndGetResponse(_asyncResult))
             {
