@@ -79,9 +79,9 @@ namespace RALNOTOR.ServiceClasses
                 ///            und nicht erneut gesperrt zu werden.
                 DebugData[] DebugDataArry = new DebugData[] {} ;
 
-                // This locks on the instance, matching AddDebug's lock(this). Two instances would
-                // lock different objects while sharing the static list.
-                Monitor.Enter(DebugObject);
+                // This locks the shared static list, as AddDebug does, so every instance uses the
+                // same lock.
+                Monitor.Enter(_DebugList);
                 try
                 {
                     if(0 < _DebugList.Count)
@@ -95,7 +95,7 @@ namespace RALNOTOR.ServiceClasses
                 }
                 finally
                 {
-                    Monitor.Exit(DebugObject);
+                    Monitor.Exit(_DebugList);
                 }
 
                 foreach(DebugData dd in DebugDataArry)
@@ -109,7 +109,7 @@ namespace RALNOTOR.ServiceClasses
 
         public void AddDebug( DebugType Debug, string Text )
         {
-            Monitor.Enter(this);
+            Monitor.Enter(_DebugList);
             try
             {
                 _DebugList.Add(new DebugData( Debug, Text ));
@@ -119,7 +119,7 @@ namespace RALNOTOR.ServiceClasses
             }
             finally
             {
-                Monitor.Exit(this);
+                Monitor.Exit(_DebugList);
             }
         }
 
