@@ -72,6 +72,7 @@ namespace RALNOTOR.ServiceClasses {
 				}
 				catch (Exception e) {
 					AppDebug.AddDebug(DebugType.CommonPipe, "Exception starting command pipe " + pipeNameCommand + ": " + e.Message);
+					return;
 				}
 				AppDebug.AddDebug(DebugType.CommonPipe, "New command pipe started. " + pipeNameCommand);
 
@@ -83,6 +84,8 @@ namespace RALNOTOR.ServiceClasses {
 				}
 				catch (Exception e) {
 					AppDebug.AddDebug(DebugType.CommonPipe, "Exception starting data pipe " + pipeNameData + ": " + e.Message);
+					PipeCommandServer.Close();
+					return;
 				}
 				AppDebug.AddDebug(DebugType.CommonPipe, "New data pipe started. " + pipeNameData);
 
