@@ -59,6 +59,7 @@ namespace RALNOTOR.ServiceClasses {
             Thread ThreadProcessCommand = new Thread(ProcessVellaliaCommandThread);
             ThreadProcessCommand.IsBackground = true;
             ThreadProcessCommand.Start(_AppDebug);
+            _ProcessCommandThread = ThreadProcessCommand;
         }
         public bool CheckDotNetVersion(out int dotNet_version) {
             dotNet_version = 0;
@@ -118,7 +119,8 @@ namespace RALNOTOR.ServiceClasses {
             if (StopCount > 0) return;
             StopCount++;
             try {
-                if (_ProcessCommandThread != null) _ProcessCommandThread.Abort();
+                // SHUTDOWN runs on this thread itself, which must not abort before unsubscribing
+                if (_ProcessCommandThread != null && _ProcessCommandThread != Thread.CurrentThread) _ProcessCommandThread.Abort();
             } catch (Exception e) {
                 TIAppDebug.AddDebug(DebugType.Exception, "Unable to stop process command thread: " + e.Message);
             }
