@@ -113,7 +113,14 @@ namespace RALNOTOR.ServiceClasses
                             // es mal versucht die Karte zu lesen ...
                             wiederholen = true;
                             // ConnectorKonfig neu füllen
-                            TIKonnektorKonfig.Init();
+                            try
+                            {
+                                TIKonnektorKonfig.Init();
+                            }
+                            catch (Exception InitExcp)
+                            {
+                                return "ERROR^" + InitExcp.Message;
+                            }
                         }
                         else
                         {
