@@ -196,26 +196,26 @@ namespace RALNOTOR.ServiceClasses {
         }
         private void InternalProcessVellaliaCommand(string Command) {
             TIAppDebug.AddDebug(DebugType.IncomingData, MaskSecrets(Command));
-            string[] PIN_Cmd = Command.Split('^');
-            if (PIN_Cmd.Length == 0) return;
-            if ((PIN_Cmd[0] == "INIT") && (PIN_Cmd.Length > 9)) {
+            string[] CommandParts = Command.Split('^');
+            if (CommandParts.Length == 0) return;
+            if ((CommandParts[0] == "INIT") && (CommandParts.Length > 9)) {
                 Init = true;
-                TIKonnektorKonfig.SdsURL = PIN_Cmd[1];
-                TIKonnektorKonfig.MandantId = PIN_Cmd[2];
-                TIKonnektorKonfig.ClientSystemId = PIN_Cmd[3];
-                TIKonnektorKonfig.WorkplaceId = PIN_Cmd[4];
-                TIKonnektorKonfig.CtID = PIN_Cmd[5];
-                TIKonnektorKonfig.UserName = PIN_Cmd[6];
-                TIKonnektorKonfig.UserPassword = PIN_Cmd[7];
-                string CertificateLocation = PIN_Cmd[8];
-                string CertificatePassword = PIN_Cmd[9];
+                TIKonnektorKonfig.SdsURL = CommandParts[1];
+                TIKonnektorKonfig.MandantId = CommandParts[2];
+                TIKonnektorKonfig.ClientSystemId = CommandParts[3];
+                TIKonnektorKonfig.WorkplaceId = CommandParts[4];
+                TIKonnektorKonfig.CtID = CommandParts[5];
+                TIKonnektorKonfig.UserName = CommandParts[6];
+                TIKonnektorKonfig.UserPassword = CommandParts[7];
+                string CertificateLocation = CommandParts[8];
+                string CertificatePassword = CommandParts[9];
                 TIKonnektorKonfig.SetCertificate(CertificateLocation, CertificatePassword);
-                if (PIN_Cmd.Length > 10) TIKonnektorKonfig.Offline = (PIN_Cmd[10] == "J");
-                if (PIN_Cmd.Length > 11) TIKonnektorKonfig.NoPerformOnlineCheck = (PIN_Cmd[11] == "J");
+                if (CommandParts.Length > 10) TIKonnektorKonfig.Offline = (CommandParts[10] == "J");
+                if (CommandParts.Length > 11) TIKonnektorKonfig.NoPerformOnlineCheck = (CommandParts[11] == "J");
                 InitTI();
-            } else if ((PIN_Cmd[0] == "INIT") && (PIN_Cmd.Length <= 9)) {
+            } else if ((CommandParts[0] == "INIT") && (CommandParts.Length <= 9)) {
                 SendCommandToVellalia("ERROR^INIT-Befehl enthält nicht genügend Parameter!");
-            } else if (PIN_Cmd[0] == "CARDDATA") {
+            } else if (CommandParts[0] == "CARDDATA") {
                 string s = TIVsdm.GetCardData(TIKonnektorKonfig);
                 if (s == "") s = "ERROR^Keine Kartendaten vorhanden";
                 if (s.Substring(0, 5) != "ERROR") s = "CARDDATA^" + s;
@@ -224,7 +224,7 @@ namespace RALNOTOR.ServiceClasses {
                     TIAppDebug.AddDebug(DebugType.Exception, s);
                 }
                 _TIPipeServer.SendData(s);
-            } else if (PIN_Cmd[0] == "CHECKCARDSTATES") {
+            } else if (CommandParts[0] == "CHECKCARDSTATES") {
                 string EGKR;
                 string SMCBR;
                 string HBAR;
@@ -235,25 +235,25 @@ namespace RALNOTOR.ServiceClasses {
                 else SendCommandToVellalia("CARD/REMOVED^2^" + SMCBR + "^SERVICE");
                 if (HBAR != "") SendCommandToVellalia("CARD/INSERTED^3^" + HBAR + "^SERVICE");
                 else SendCommandToVellalia("CARD/REMOVED^3^" + HBAR + "^SERVICE");
-            } else if (PIN_Cmd[0] == "CHANGEPIN") {
+            } else if (CommandParts[0] == "CHANGEPIN") {
                 string s = TIPinHandling.ChangePIN("", TIKonnektorKonfig);
                 if (s != "") SendCommandToVellalia(s);
-            } else if (PIN_Cmd[0] == "UNBLOCKPIN") {
+            } else if (CommandParts[0] == "UNBLOCKPIN") {
                 string s = TIPinHandling.UnblockPIN("", TIKonnektorKonfig);
                 if (s != "") SendCommandToVellalia(s);
-            } else if (PIN_Cmd[0] == "VERIFYPIN") {
+            } else if (CommandParts[0] == "VERIFYPIN") {
                 string s = TIPinHandling.VerifyPIN("", TIKonnektorKonfig);
                 if (s != "") SendCommandToVellalia(s);
-            } else if (PIN_Cmd[0] == "CARDTERMINALS") {
+            } else if (CommandParts[0] == "CARDTERMINALS") {
                 TIVsdm.GetCardTerminals(TIKonnektorKonfig, this);
-            } else if (PIN_Cmd[0] == "SHUTDOWN") {
+            } else if (CommandParts[0] == "SHUTDOWN") {
                 Shutdown();
-            } else if (PIN_Cmd[0] == "MODIFY") {
-                TIKonnektorKonfig.Offline = (PIN_Cmd[1] == "J");
-                TIKonnektorKonfig.NoPerformOnlineCheck = (PIN_Cmd[2] == "J");
-            } else if (PIN_Cmd[0] == "SHOW") {
+            } else if (CommandParts[0] == "MODIFY") {
+                TIKonnektorKonfig.Offline = (CommandParts[1] == "J");
+                TIKonnektorKonfig.NoPerformOnlineCheck = (CommandParts[2] == "J");
+            } else if (CommandParts[0] == "SHOW") {
                 if (_ShowDelegate != null) _MainWindow.Dispatcher.Invoke(
-                    _ShowDelegate, new object[] { PIN_Cmd[1] == "TRUE" });
+                    _ShowDelegate, new object[] { CommandParts[1] == "TRUE" });
             }
         }
     }
