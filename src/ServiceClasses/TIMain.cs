@@ -56,10 +56,9 @@ namespace RALNOTOR.ServiceClasses {
 
             _TIKonnektorKonfig = new TIKonnektorSDS(_AppDebug);
 
-            Thread ThreadProcessCommand = new Thread(ProcessVellaliaCommandThread);
-            ThreadProcessCommand.IsBackground = true;
-            ThreadProcessCommand.Start(_AppDebug);
-            _ProcessCommandThread = ThreadProcessCommand;
+            _ProcessCommandThread = new Thread(ProcessVellaliaCommandThread);
+            _ProcessCommandThread.IsBackground = true;
+            _ProcessCommandThread.Start(_AppDebug);
         }
         public bool CheckDotNetVersion(out int dotNet_version) {
             dotNet_version = 0;
