@@ -56,8 +56,8 @@ namespace RALNOTOR.ServiceClasses {
 		private static void PipeThread(object data) {
 			try {
 				var AppDebug = (data as ThreadData)._AppDebug;
-				string pipeNameCommand = "VELLALIACommandPipe" + (data as ThreadData)._Main.vellaliaProcessIDAsString;
-				string pipeNameData = "VELLALIADataPipe" + (data as ThreadData)._Main.vellaliaProcessIDAsString;
+				string pipeNameCommand = "VELLALIACommandPipe" + (data as ThreadData)._Main.VellaliaProcessIdAsString;
+				string pipeNameData = "VELLALIADataPipe" + (data as ThreadData)._Main.VellaliaProcessIdAsString;
 
 				// Wait client to connect on command pipe
 

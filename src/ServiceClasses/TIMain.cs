@@ -21,7 +21,7 @@ namespace RALNOTOR.ServiceClasses {
                 return _AppDebug;
             }
         }
-        public string vellaliaProcessIDAsString {
+        public string VellaliaProcessIdAsString {
             get {
                 if (FVellaliaProcessId <= 0) return string.Empty;
                 else return FVellaliaProcessId.ToString();
