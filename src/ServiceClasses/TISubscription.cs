@@ -204,10 +204,7 @@ namespace RALNOTOR.ServiceClasses
                 sub.Subscription.Topic = StdTopic;
                 try
                 {
-                    var result = vellaliaES.Subscribe(sub);
-                    string SubscriptionID = result.SubscriptionID;
-                    VellaliaEventService.Status Status = result.Status;
-                    lSubscriptions.Add(SubscriptionID);
+                    lSubscriptions.Add(vellaliaES.Subscribe(sub).SubscriptionID);
                 }
                 catch (Exception e)
                 {
@@ -222,10 +219,7 @@ namespace RALNOTOR.ServiceClasses
                 foreach (string StdTopic in SubToAll)
                 {
                     sub.Subscription.Topic = StdTopic;
-                    var result = vellaliaES.Subscribe(sub);
-                    string SubscriptionID = result.SubscriptionID;
-                    VellaliaEventService.Status Status = result.Status;
-                    lSubscriptions.Add(SubscriptionID);
+                    lSubscriptions.Add(vellaliaES.Subscribe(sub).SubscriptionID);
                 }
                 _TIMain.TIAppDebug.AddDebug(DebugType.Subscription, "Subscriptions send.");
             }
