@@ -308,16 +308,14 @@ namespace RALNOTOR.ServiceClasses
                         if (GetDicValue(Parameter, "CardType") == "UNKNOWN") _TIMain.SendCommandToVellalia("ERROR^Der Typ der Karte ist unbekannt.\nMögliche Fehlerursachen können sein:\n- keine eGK / KVK gesteckt\n- Karte nicht lesbar\n- Karte falsch gesteckt\n- \"alte\" eGK gesteckt\n\nIm Fall einer \"alten\" EGK ist diese kein gültiger Leistungsanspruch. Bitte beim Versicherten nachfragen, ob diese Karte seine aktuelle eGK ist. Nur wenn der Versicherte keine aktuellere eGK besitzt, soll er an seine Krankenkasse verwiesen werden.");
                         if (GetDicValue(Parameter, "CardType") == "SMC-B")
                         {
-                            string C, D, E;
-                            TIVsdm.CheckCardStates(_TIKonnektorKonfig, _TIMain, out C, out D, out E);
+                            TIVsdm.CheckCardStates(_TIKonnektorKonfig, _TIMain, out _, out _, out _);
                         }
                         break;
                     case "CARD/REMOVED":
                         _TIMain.SendCommandToVellalia("CARD/REMOVED^" + TIUtils.GetSlotIdViaCardType(GetDicValue(Parameter, "CardType"), GetDicValue(Parameter, "SlotID")) + "^" + GetDicValue(Parameter, "CardType") + "^MESSAGE");
                         if (GetDicValue(Parameter, "CardType") == "SMC-B")
                         {
-                            string C, D, E;
-                            TIVsdm.CheckCardStates(_TIKonnektorKonfig, _TIMain, out C, out D, out E);
+                            TIVsdm.CheckCardStates(_TIKonnektorKonfig, _TIMain, out _, out _, out _);
                         }
                         break;
                     case "VSDM/PROGRESS/READVSD":
