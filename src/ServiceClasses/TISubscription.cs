@@ -15,7 +15,7 @@ namespace RALNOTOR.ServiceClasses
         private TcpListener _TcpServer = null;
         private Thread _ListenThread = null;
         private List<string> lSubscriptions = new List<string>();
-        private static int cPORT = 20000;
+        private static int _CetpPort = 20000;
 
         private static string[] SubToCt = { "CARD", "CT", "VSDM" };
         private static string[] SubToAll = { "BOOTUP", "CERT", "NETWORK", "OPERATIONAL_STATE", "KSR", "DHCP", "MGM" };
@@ -54,10 +54,9 @@ namespace RALNOTOR.ServiceClasses
 
         private void InitRest()
         {
-            TISubscription.cPORT = TISubscription.FreeTcpPort();
-            int port = TISubscription.cPORT;
+            _CetpPort = FreeTcpPort();
             IPAddress addr = null;
-            _TIMain.TIAppDebug.AddDebug(DebugType.Subscription, "Starting CETP server on port " + port.ToString());
+            _TIMain.TIAppDebug.AddDebug(DebugType.Subscription, "Starting CETP server on port " + _CetpPort.ToString());
             foreach (IPAddress adr in Dns.GetHostEntry(Dns.GetHostName()).AddressList)
             {
                 if (!adr.IsIPv6LinkLocal)
@@ -68,7 +67,7 @@ namespace RALNOTOR.ServiceClasses
             }
             try
             {
-                _TcpServer = TcpListener.Create(port);
+                _TcpServer = TcpListener.Create(_CetpPort);
                 _TcpServer.Start();
                 _TIMain.TIAppDebug.AddDebug(DebugType.Subscription, "CETP server started.");
             }
@@ -178,7 +177,7 @@ namespace RALNOTOR.ServiceClasses
             var sub = new VellaliaEventService.Subscribe();
             sub.Context = TIUtils.GetEventServiceContext(_TIKonnektorKonfig);
             sub.Subscription = new VellaliaEventService.SubscriptionType();
-            sub.Subscription.EventTo = "cetp://" + Dns.GetHostName() + ":" + TISubscription.cPORT.ToString();
+            sub.Subscription.EventTo = "cetp://" + Dns.GetHostName() + ":" + _CetpPort.ToString();
             sub.Subscription.Topic = "CARD";
             sub.Subscription.Filter = "/EVT:Event/EVT:Message/EVT:Parameter[EVT:Key=\"CtID\" and EVT:Value=\"" + _TIKonnektorKonfig.CtID + "\"]";
             _TIMain.TIAppDebug.AddDebug(DebugType.Subscription,
