@@ -292,9 +292,9 @@ namespace RALNOTOR.ServiceClasses
                         if (key != "") Parameter.Add(key, TIXmlService.GetSingleNodeValue("Value", Par));
                     }
                 }
-                catch (Exception We)
+                catch (Exception e)
                 {
-                    _TIMain.TIAppDebug.AddDebug(DebugType.Exception, "Error parsing CETP message: " + We.Message);
+                    _TIMain.TIAppDebug.AddDebug(DebugType.Exception, "Error parsing CETP message: " + e.Message);
                     return;
                 }
                 string TrimmedTopic = Topic;
