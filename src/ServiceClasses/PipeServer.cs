@@ -168,12 +168,10 @@ namespace RALNOTOR.ServiceClasses {
 
 		private static void CommandOutThread(object data) {
 			var AppDebug = (data as ThreadData)._AppDebug;
-			var Main = (data as ThreadData)._Main;
 			var PipeServer = (data as ThreadData)._PipeServer;
 			var PipeCommandServer = (data as ThreadData)._PipeCommandServer;
 			AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on command-out thread [" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString() + "].");
 			try {
-				byte[] pipeMessage = new byte[1024 * 10];
 				while (true) {
 
 					string Command = "";
@@ -234,7 +232,6 @@ namespace RALNOTOR.ServiceClasses {
 
 		private static void DataInThread(object data) {
 			var AppDebug = (data as ThreadData)._AppDebug;
-			var Main = (data as ThreadData)._Main;
 			var PipeDataServer = (data as ThreadData)._PipeCommandServer;
 			AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on data-in thread [" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString() + "].");
 			try {
@@ -260,12 +257,10 @@ namespace RALNOTOR.ServiceClasses {
 
 		private static void DataOutThread(object data) {
 			var AppDebug = (data as ThreadData)._AppDebug;
-			var Main = (data as ThreadData)._Main;
 			var PipeServer = (data as ThreadData)._PipeServer;
 			var PipeDataServer = (data as ThreadData)._PipeCommandServer;
 			AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on data-out thread [" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString() + "].");
 			try {
-				byte[] pipeMessage = new byte[1024];
 				while (true) {
 
 					string Data;
