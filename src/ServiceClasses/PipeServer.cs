@@ -96,7 +96,7 @@ namespace RALNOTOR.ServiceClasses {
 				var cData = new ThreadData();
 				cData._AppDebug = AppDebug;
 				cData._Main = (data as ThreadData)._Main;
-				cData._PipeCommandServer = PipeCommandServer;
+				cData._PipeStream = PipeCommandServer;
 				cData._PipeServer = (data as ThreadData)._PipeServer;
 				_CommandInThread = new Thread(CommandInThread);
 				_CommandInThread.IsBackground = true;
@@ -110,7 +110,7 @@ namespace RALNOTOR.ServiceClasses {
 				cData = new ThreadData();
 				cData._AppDebug = AppDebug;
 				cData._Main = (data as ThreadData)._Main;
-				cData._PipeCommandServer = PipeDataServer;
+				cData._PipeStream = PipeDataServer;
 				cData._PipeServer = (data as ThreadData)._PipeServer;
 
 				AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on data pipe.");
@@ -169,7 +169,7 @@ namespace RALNOTOR.ServiceClasses {
 		private static void CommandOutThread(object data) {
 			var AppDebug = (data as ThreadData)._AppDebug;
 			var PipeServer = (data as ThreadData)._PipeServer;
-			var PipeCommandServer = (data as ThreadData)._PipeCommandServer;
+			var PipeCommandServer = (data as ThreadData)._PipeStream;
 			AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on command-out thread [" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString() + "].");
 			try {
 				while (true) {
@@ -202,7 +202,7 @@ namespace RALNOTOR.ServiceClasses {
 			var AppDebug = (data as ThreadData)._AppDebug;
 			var Main = (data as ThreadData)._Main;
 			string CommandBuffer = "";
-			var PipeCommandServer = (data as ThreadData)._PipeCommandServer;
+			var PipeCommandServer = (data as ThreadData)._PipeStream;
 			AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on command-in thread [" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString() + "].");
 			try {
 				byte[] pipeMessage = new byte[1024];
@@ -232,7 +232,7 @@ namespace RALNOTOR.ServiceClasses {
 
 		private static void DataInThread(object data) {
 			var AppDebug = (data as ThreadData)._AppDebug;
-			var PipeDataServer = (data as ThreadData)._PipeCommandServer;
+			var PipeDataServer = (data as ThreadData)._PipeStream;
 			AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on data-in thread [" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString() + "].");
 			try {
 				byte[] readBuffer = new byte[1024];
@@ -258,7 +258,7 @@ namespace RALNOTOR.ServiceClasses {
 		private static void DataOutThread(object data) {
 			var AppDebug = (data as ThreadData)._AppDebug;
 			var PipeServer = (data as ThreadData)._PipeServer;
-			var PipeDataServer = (data as ThreadData)._PipeCommandServer;
+			var PipeDataServer = (data as ThreadData)._PipeStream;
 			AppDebug.AddDebug(DebugType.CommonPipe, "Client connected on data-out thread [" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString() + "].");
 			try {
 				while (true) {
@@ -317,10 +317,10 @@ namespace RALNOTOR.ServiceClasses {
 		}
 
 		/// <summary>
-		/// Class USedt to pass data to thread method
+		/// Class used to pass data to thread method
 		/// </summary>
 		class ThreadData {
-			public NamedPipeServerStream _PipeCommandServer;
+			public NamedPipeServerStream _PipeStream;
 			public TIDebug _AppDebug;
 			public TIMain _Main;
 			public PipeServer _PipeServer;
