@@ -77,7 +77,7 @@ namespace RALNOTOR.ServiceClasses
             {
                 ///-)   Dient dazu, um alle bereits enthaltenen Daten in einem Durchgang abzuarbeiten
                 ///            und nicht erneut gesperrt zu werden.
-                DebugData[] DebugDataArry = new DebugData[] {} ;
+                DebugData[] DebugDataArray = new DebugData[] {} ;
 
                 // This locks the shared static list, as AddDebug does, so every instance uses the
                 // same lock.
@@ -88,8 +88,8 @@ namespace RALNOTOR.ServiceClasses
                     {
                         // The list is copied and cleared under the lock, then drained outside it.
                         // This way slow UI invokes never block producers.
-                        DebugDataArry = new DebugData[_DebugList.Count] ;
-                        _DebugList.CopyTo( DebugDataArry );
+                        DebugDataArray = new DebugData[_DebugList.Count] ;
+                        _DebugList.CopyTo( DebugDataArray );
                         _DebugList.Clear();
                     }
                 }
@@ -98,7 +98,7 @@ namespace RALNOTOR.ServiceClasses
                     Monitor.Exit(_DebugList);
                 }
 
-                foreach(DebugData dd in DebugDataArry)
+                foreach(DebugData dd in DebugDataArray)
                 {
                     AddDebugInvoke( oDebugDaten, dd.Type, dd.Text );
                 }
